@@ -13,12 +13,12 @@ namespace ByteArrayConverter {
                     var bytes = File.ReadAllBytes( path );
                     // string.Join over byte values writes each byte as a decimal 0 to 255, so
                     // bytes 1, 2, 255 become "[1,2,255]".
-                    var decompiledFile = $"[{string.Join( ",", bytes )}]";
+                    var convertedText = $"[{string.Join( ",", bytes )}]";
 
-                    Console.WriteLine( decompiledFile );
+                    Console.WriteLine( convertedText );
                     // The suffix is appended to the full path, so "data.bin" is saved as
                     // "data.binConverted" in the same folder.
-                    File.WriteAllText( $"{path}Converted", decompiledFile );
+                    File.WriteAllText( $"{path}Converted", convertedText );
                 } catch( Exception ex ) {
                     Console.WriteLine( $"Couldn't proceed to converter due to \n{ex}" );
                 } finally {
